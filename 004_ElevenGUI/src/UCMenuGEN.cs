@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using FrmProveedores = Eleven.GUI.FrmProveedores;
 
 namespace ElevenGUI
 {
@@ -23,6 +24,8 @@ namespace ElevenGUI
         private FrmProductos productos = new FrmProductos();
         private FrmPrecioVenta precios = new FrmPrecioVenta();
         private FrmClientes cliente = new FrmClientes();
+        private FrmFacturacion facturacion = new FrmFacturacion();
+        private FrmOrdenCompra ordenCompra = new FrmOrdenCompra();
 
         /// <summary>
         /// True from the moment a window is shown until its FormClosed handler runs. While true,
@@ -36,6 +39,8 @@ namespace ElevenGUI
         private bool prodAbierto;
         private bool preciosAbierto;
         private bool clienteAbierto;
+        private bool facturacionAbierto;
+        private bool ordenCompraAbierto;
 
         private IContainer components = null;
         private Panel pnlPuntoVenta;
@@ -113,6 +118,16 @@ namespace ElevenGUI
         private void cliente_Closed(object sender, FormClosedEventArgs e)
         {
             clienteAbierto = false;
+        }
+
+        private void facturacion_Closed(object sender, FormClosedEventArgs e)
+        {
+            facturacionAbierto = false;
+        }
+
+        private void ordenCompra_Closed(object sender, FormClosedEventArgs e)
+        {
+            ordenCompraAbierto = false;
         }
 
         /// <summary>
@@ -240,6 +255,40 @@ namespace ElevenGUI
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de regiones abierta");
                 mssj.ShowDialog();
                 regiones.Focus();
+            }
+        }
+
+        private void btnCXC_Click(object sender, EventArgs e)
+        {
+            if (facturacionAbierto == false)
+            {
+                facturacion = new FrmFacturacion();
+                facturacion.FormClosed += new FormClosedEventHandler(facturacion_Closed);
+                facturacion.Show(this);
+                facturacionAbierto = true;
+            }
+            else
+            {
+                GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de cuentas por cobrar abierta");
+                mssj.ShowDialog();
+                facturacion.Focus();
+            }
+        }
+
+        private void btnCXP_Click(object sender, EventArgs e)
+        {
+            if (ordenCompraAbierto == false)
+            {
+                ordenCompra = new FrmOrdenCompra();
+                ordenCompra.FormClosed += new FormClosedEventHandler(ordenCompra_Closed);
+                ordenCompra.Show(this);
+                ordenCompraAbierto = true;
+            }
+            else
+            {
+                GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de cuentas por pagar abierta");
+                mssj.ShowDialog();
+                ordenCompra.Focus();
             }
         }
 
@@ -385,7 +434,9 @@ namespace ElevenGUI
                 ElevenGUI.Properties.Resources.PuntosGray, new Point(0, 0), 52, 4, 134, "PUNTO DE VENTA");
 
             ConfigurarBoton(this.btnCXP, "btnCXP", ElevenGUI.Properties.Resources.moneycoin, new Point(0, 63), 132, "   Cuentas por Pagar");
+            this.btnCXP.Click += new EventHandler(this.btnCXP_Click);
             ConfigurarBoton(this.btnCXC, "btnCXC", ElevenGUI.Properties.Resources.moneycoin, new Point(0, 26), 131, "   Cuentas por Cobrar");
+            this.btnCXC.Click += new EventHandler(this.btnCXC_Click);
 
             ConfigurarBoton(this.btnRegiones, "btnRegiones", ElevenGUI.Properties.Resources.map, new Point(0, 437), 143, "   Regiones");
             this.btnRegiones.Click += new EventHandler(this.btnRegiones_Click);
