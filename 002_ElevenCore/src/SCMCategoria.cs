@@ -57,15 +57,14 @@ namespace ElevenCore
             get { return _Nombre; }
             set 
             {
-                // An empty name throws; the message text mentions a country although this is a
-                // category.
+                // An empty name throws.
                 if (!valida.validarEsVacio(value))
                 {
                     _Nombre = value;
                 }
                 else
                 {
-                    throw new ValidadorException("Debe ingresar un nombre de país.");
+                    throw new ValidadorException("Debe ingresar un nombre de categoría.");
                 }
             }
         }

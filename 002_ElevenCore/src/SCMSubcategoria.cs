@@ -80,8 +80,7 @@ namespace ElevenCore
             get { return _Nombre; }
             set 
             {
-                // An empty name throws; the message text mentions a country although this is a
-                // subcategory.
+                // An empty name throws.
                 if (!valida.validarEsVacio(value))
                 {
                     _Nombre = value;
@@ -90,7 +89,7 @@ namespace ElevenCore
                 {
                     // Same exception type as the other entities, so callers can catch them all
                     // with one handler.
-                    throw new ValidadorException("Debe ingresar un nombre de país.");
+                    throw new ValidadorException("Debe ingresar un nombre de subcategoría.");
                 }
             }
         }

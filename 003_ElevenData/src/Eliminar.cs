@@ -238,9 +238,9 @@ namespace ElevenData
                         DataTable tablaProductos = Consultar.ConsultarProductoXID(int.Parse(rowDTOC[1].ToString()), conn, trans);
                         DataRow rowProductos = tablaProductos.Rows[0];
                         // Reversing a received order takes the detail quantity (column 2) off the
-                        // product stock (column 5); for example, stock 50 and a detail of 20 leave
+                        // product stock (column 4, Cantidad); for example, stock 50 and a detail of 20 leave
                         // 30.
-                        int cantidadActual = int.Parse(rowProductos[5].ToString()) - int.Parse(rowDTOC[2].ToString());//menos porque es una devolución
+                        int cantidadActual = int.Parse(rowProductos[4].ToString()) - int.Parse(rowDTOC[2].ToString());//menos porque es una devolución
                         Modificar.modificarProductoCantidad(int.Parse(rowDTOC[1].ToString()), cantidadActual, conn, trans);
                     }
                 }

@@ -162,7 +162,7 @@ namespace ElevenGUI
                 }
                 catch (NullReferenceException)
                 {
-                    GLOMensajeError m = new GLOMensajeError("Error de validación", "Para actualizar una categoría debe elegir una de la lista de paises a la izquierda.\n Si desea crear una nueva de click en el botón \"Nueva\". ", "NullReferenceException");
+                    GLOMensajeError m = new GLOMensajeError("Error de validación", "Para actualizar una categoría debe elegir una de la lista de categorías a la izquierda.\n Si desea crear una nueva de click en el botón \"Nueva\". ", "NullReferenceException");
                     m.ShowDialog();
                 }
                 catch (ValidadorException)

@@ -159,8 +159,8 @@ namespace ElevenGUI
         {
             if (!cbDescuento.Checked)
             {
-                txtDescuento.Text = "0,0";
                 txtDescuentoCalcu.Text = "0,0";
+                txtDescuento.Text = "0,0";
             }
             else
             {
@@ -649,9 +649,7 @@ namespace ElevenGUI
                 {
                     cbIVI.Checked = false;
                 }
-                // Entregado is read by position, not by name, so this depends on it staying the
-                // eighth column of the invoice query.
-                int entregado = int.Parse(dataRow[7].ToString());
+                int entregado = int.Parse(dataRow["Entregado"].ToString());
                 if (entregado == 1)
                 {
                     cbEntregado.Checked = true;

@@ -206,8 +206,8 @@ namespace ElevenGUI
         {
             if (!cbDescuento.Checked)
             {
-                txtDescuento.Text = "0,0";
                 txtDescuentoCalcu.Text = "0,0";
+                txtDescuento.Text = "0,0";
                 return;
             }
             calcularSubTotal();
@@ -326,6 +326,11 @@ namespace ElevenGUI
             catch (NullReferenceException ex)
             {
                 GLOMensajeError mensaje = new GLOMensajeError("Error de validación", "Debe ingresar productos en la orden que desea guardar.\n\n Mensaje técnico del error: " + ex.Message, "NullReferenceException");
+                mensaje.ShowDialog();
+            }
+            catch (ValidadorException ex)
+            {
+                GLOMensajeError mensaje = new GLOMensajeError("Error de validación", "Debe ingresar productos en la orden que desea guardar.\n\n Mensaje técnico del error: " + ex.Message, "ValidadorException");
                 mensaje.ShowDialog();
             }
             catch (FormatException ex)
