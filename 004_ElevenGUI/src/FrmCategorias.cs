@@ -57,13 +57,15 @@ namespace ElevenGUI
                 // When SelectedValue is not a numeric id, int.Parse throws FormatException and the
                 // reload is skipped. This happens while the combo is being bound: its
                 // SelectedIndexChanged fires before ValueMember is set, and SelectedValue is then
-                // the row object.
+                // the row object. With no categories SelectedValue is null and the reload is
+                // skipped as well.
                 dtSubcategorias = SCMSubcategoria.consultar(int.Parse(cbSubcatCat.SelectedValue.ToString()));
                 lstSubcat.DataSource = dtSubcategorias;
                 lstSubcat.DisplayMember = "Nombre";
                 lstSubcat.ValueMember = "IdSubcategoria";
             }
             catch (FormatException) { }
+            catch (NullReferenceException) { }
         }
 
         //Metodo que carga la lista de categorias a un combo
