@@ -61,7 +61,7 @@ namespace ElevenGUI
             // 
             this.lblDescripcion.Location = new Point(12, 72);
             this.lblDescripcion.Name = "lblDescripcion";
-            this.lblDescripcion.Size = new Size(336, 36);
+            this.lblDescripcion.Size = new Size(336, 48);
             this.lblDescripcion.TabIndex = 2;
             this.lblDescripcion.Text = "Sistema de punto de venta e inventario: facturación, órdenes de compra, productos, precios, clientes y proveedores.";
             this.lblDescripcion.TextAlign = ContentAlignment.MiddleCenter;
@@ -70,7 +70,7 @@ namespace ElevenGUI
             // 
             this.btnCerrar.Image = global::ElevenGUI.Properties.Resources.cross;
             this.btnCerrar.ImageAlign = ContentAlignment.MiddleLeft;
-            this.btnCerrar.Location = new Point(137, 116);
+            this.btnCerrar.Location = new Point(137, 128);
             this.btnCerrar.Name = "btnCerrar";
             this.btnCerrar.Size = new Size(85, 25);
             this.btnCerrar.TabIndex = 3;
@@ -81,7 +81,7 @@ namespace ElevenGUI
             // FrmAcercaDe
             // 
             this.AcceptButton = this.btnCerrar;
-            this.ClientSize = new Size(360, 153);
+            this.ClientSize = new Size(360, 165);
             this.Controls.Add(this.lblNombre);
             this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.lblDescripcion);
