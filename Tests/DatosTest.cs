@@ -144,6 +144,11 @@ namespace Tests
             Assert.AreEqual(idProveedor, Id(encontrados, "Distribuidora Sol"));
             Assert.AreEqual(fila["IdDistrito"], encontrados.Rows[0]["IdDistrito"], "IdDistrito -1 deja el distrito");
             Assert.IsTrue(new SCMProveedor(idProveedor, "", "x", "", "", -1, "", "", "", "", "").eliminar());
+
+            int conOrden = Proveedor();
+            Orden(conOrden, Producto(), 1, 1, 0);
+            Assert.IsFalse(new SCMProveedor(conOrden, "", "x", "", "", -1, "", "", "", "", "").eliminar(), "un proveedor con órdenes de compra no se borra");
+            Assert.AreEqual(1, SCMProveedor.consultar().Select("IdProveedor = " + conOrden).Length);
         }
 
         [Test]

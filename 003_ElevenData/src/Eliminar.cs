@@ -102,12 +102,11 @@ namespace ElevenData
 
         }
 
-        /// <summary>
-        /// No dependency check is made here; any database error is thrown to the caller rather than
-        /// turned into false.
-        /// </summary>
         public static bool eliminarProveedores(int IdProveedor)
         {
+            // A supplier with purchase orders is kept and false is returned.
+            if (Consultar.ConsultarOrdenCompraXProveedor(IdProveedor).Rows.Count > 0)
+                return false;
             SqlConnection conn = new SqlConnection(Configuracion.connectionString);
             SqlCommand cmd = new SqlCommand("DELETE FROM [11PROVEEDORES] WHERE IdProveedor = @IdProveedor");
             SqlParameter paramID = cmd.Parameters.Add("@IdProveedor", SqlDbType.Int);

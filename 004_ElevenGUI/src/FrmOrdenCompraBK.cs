@@ -177,7 +177,9 @@ namespace ElevenGUI
                 dgvDTOrdenCompra.Rows.Add(drTemp[2].ToString(), drTemp[1].ToString(), drTemp[4].ToString(), drTemp[3].ToString(), double.Parse(drTemp[2].ToString()) * double.Parse(drTemp[3].ToString()));
 
             // Setting the text raises txtDescuento_TextChanged, which computes the tax with the
-            // configured rate. The calls below then redo it.
+            // configured rate. The calls below then redo it. The box is ticked so the stored
+            // discount applies whatever the last new order left in it.
+            cbDescuento.Checked = true;
             txtDescuento.Text = temp[15].ToString();
             calcularSubTotal();
             calcularDescuento();
