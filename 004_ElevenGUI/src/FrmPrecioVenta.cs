@@ -480,6 +480,8 @@ namespace ElevenGUI
             // 
             // FrmPrecioVenta
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(830, 408);
             this.Controls.Add(this.lblProducto);
             this.Controls.Add(this.lblCategoria);
