@@ -59,13 +59,17 @@ namespace Eleven.GUI
                 txtNombreSubcat.Text = "";
                 txtDescSubcat.Text = "";
                 // A SelectedValue that is not yet a number, as during binding, makes Parse throw
-                // FormatException. It is ignored, and the list keeps its previous contents.
+                // FormatException. It is ignored, and the list keeps its previous contents. With
+                // no categories SelectedValue is null, and that is ignored as well.
                 dtSubcategorias = ElevenCore.SCMSubcategoria.consultar(Int32.Parse(cbSubcatCat.SelectedValue.ToString()));
                 lstSubcat.DataSource = dtSubcategorias;
                 lstSubcat.DisplayMember = "Nombre";
                 lstSubcat.ValueMember = "IdSubcategoria";
             }
             catch (FormatException)
+            {
+            }
+            catch (NullReferenceException)
             {
             }
         }
@@ -112,7 +116,9 @@ namespace Eleven.GUI
             btnNuevaCat.Enabled = true;
             btnEliminarCat.Enabled = true;
             btnCancelarCat.Enabled = false;
-
+            // The selected category is shown again, so the next Guardar does not update it with
+            // what was typed for the new one.
+            lstCat_SelectedIndexChanged(sender, e);
         }
 
         private void btnCancelarSubcat_Click(object sender, EventArgs e)
@@ -121,6 +127,7 @@ namespace Eleven.GUI
             btnNuevaSubcat.Enabled = true;
             btnEliminarSubcat.Enabled = true;
             btnCancelarSubcat.Enabled = false;
+            lstSubcat_SelectedIndexChanged(sender, e);
         }
 
         /// <summary>

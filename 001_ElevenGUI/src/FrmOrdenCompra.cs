@@ -180,7 +180,9 @@ namespace Eleven.GUI
             }
             // This fires txtDescuento_TextChanged, which computes tax with the current configured
             // rate. calcularImpuestoFactura must run after it so the rate saved with the order
-            // wins.
+            // wins. The box is ticked so the stored discount applies whatever the last new order
+            // left in it.
+            cbDescuento.Checked = true;
             txtDescuento.Text = seleccionada[15].ToString();
             calcularSubTotal();
             calcularDescuento();
@@ -204,10 +206,11 @@ namespace Eleven.GUI
         {
             if (cbDescuento.Checked == false)
             {
-                txtDescuento.Text = "0,0";
                 // calcularDescuento writes nothing while the box is unchecked, so the computed
-                // amount is cleared here directly.
+                // amount is cleared here directly, before the text change recalculates tax and
+                // total.
                 txtDescuentoCalcu.Text = "0,0";
+                txtDescuento.Text = "0,0";
             }
             else
             {

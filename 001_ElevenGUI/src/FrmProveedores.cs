@@ -488,8 +488,8 @@ namespace Eleven.GUI
         }
 
         /// <summary>
-        /// Any failure while loading the location lists is swallowed, which can leave the lower
-        /// levels empty.
+        /// A database failure while loading the location lists is reported; any other failure is
+        /// swallowed, which can leave the lower levels empty.
         /// </summary>
         private void cargarComboBox()
         {
@@ -499,6 +499,10 @@ namespace Eleven.GUI
                 this.cargarComboBoxProvincia();
                 this.cargarComboBoxCanton();
                 this.cargarComboBoxDistritos();
+            }
+            catch (SqlException)
+            {
+                MessageBox.Show("Error grave al conectar con la base de datos.");
             }
             catch (Exception)
             {
@@ -524,13 +528,18 @@ namespace Eleven.GUI
                 this.cbProvDistrito.DataSource = new DataTable();
                 // Setting a DataSource before ValueMember raises SelectedIndexChanged while
                 // SelectedValue is still the row object rather than an ID. int.Parse then throws
-                // FormatException, and the catch lets that call pass.
+                // FormatException, and the catch lets that call pass. An empty upper combo has no
+                // SelectedValue at all; that NullReferenceException is let pass too, leaving the
+                // lower levels empty.
                 this.dtProvProvincias = GENProvincia.consultar(int.Parse(this.cbProvPais.SelectedValue.ToString()));
                 this.cbProvProvincia.DataSource = this.dtProvProvincias;
                 this.cbProvProvincia.DisplayMember = "Nombre";
                 this.cbProvProvincia.ValueMember = "IdProvincia";
             }
             catch (FormatException)
+            {
+            }
+            catch (NullReferenceException)
             {
             }
         }
@@ -548,6 +557,9 @@ namespace Eleven.GUI
             catch (FormatException)
             {
             }
+            catch (NullReferenceException)
+            {
+            }
         }
 
         private void cargarComboBoxDistritos()
@@ -561,6 +573,9 @@ namespace Eleven.GUI
                 this.cbProvDistrito.ValueMember = "IdDistrito";
             }
             catch (FormatException)
+            {
+            }
+            catch (NullReferenceException)
             {
             }
         }
@@ -624,8 +639,8 @@ namespace Eleven.GUI
         }
 
         /// <summary>
-        /// Only the button and list states are restored. The text boxes keep what was typed until
-        /// another supplier is picked.
+        /// Restores the button and list states and shows the selected supplier again, so that the
+        /// next Guardar does not update it with what was typed for the new one.
         /// </summary>
         private void btnCancelarProv_Click(object sender, EventArgs e)
         {
@@ -633,6 +648,10 @@ namespace Eleven.GUI
             this.btnNuevoProv.Enabled = true;
             this.btnEliminarProv.Enabled = true;
             this.btnCancelarProv.Enabled = false;
+            if (this.lstProveedores.SelectedItem != null)
+            {
+                this.lstProveedores_SelectedIndexChanged(sender, e);
+            }
         }
 
         private void btnGuardarProv_Click(object sender, EventArgs e)

@@ -148,6 +148,7 @@ namespace Eleven.GUI
                 lstProvincias.ValueMember = "IdProvincia";
             }
             catch (FormatException) { }
+            catch (NullReferenceException) { }
         }
         //para pestaña de cantones
         private void cargarComboCanPaises()
@@ -175,6 +176,7 @@ namespace Eleven.GUI
                 cbCanProvincia.ValueMember = "IdProvincia";
             }
             catch (FormatException) { }
+            catch (NullReferenceException) { }
         }
         private void cargarListaCantones()
         {
@@ -218,6 +220,7 @@ namespace Eleven.GUI
                 cbDistProvincia.ValueMember = "IdProvincia";
             }
             catch (FormatException) { }
+            catch (NullReferenceException) { }
         }
         private void cargarComboDistCantones()
         {
@@ -234,6 +237,7 @@ namespace Eleven.GUI
                 cbDistCanton.ValueMember = "IdCanton";
             }
             catch (FormatException) { }
+            catch (NullReferenceException) { }
         }
         private void cargarListaDistritos()
         {
@@ -249,6 +253,7 @@ namespace Eleven.GUI
                 lstDistritos.ValueMember = "IdDistrito";
             }
             catch (FormatException) { }
+            catch (NullReferenceException) { }
         }
 
         #endregion
@@ -349,11 +354,13 @@ namespace Eleven.GUI
         //##### BOTON CANCELAR #####
         private void btnCancelarDist_Click(object sender, EventArgs e)
         {
-            // Cancelling restores list mode but leaves the name box as it was typed.
+            // Cancelling restores list mode and shows the selected district's name again, so the
+            // next Guardar does not rename it to what was typed.
             lstDistritos.Enabled = true;
             btnNuevoDist.Enabled = true;
             btnEliminarDist.Enabled = true;
             btnCancelarDist.Enabled = false;
+            lstDistritos_SelectedIndexChanged(sender, e);
         }
         private void btnCancelarCan_Click(object sender, EventArgs e)
         {
@@ -361,6 +368,7 @@ namespace Eleven.GUI
             btnNuevoCan.Enabled = true;
             btnEliminarCan.Enabled = true;
             btnCancelarCan.Enabled = false;
+            lstCantones_SelectedIndexChanged(sender, e);
         }
         private void btnCancelarProv_Click(object sender, EventArgs e)
         {
@@ -368,6 +376,7 @@ namespace Eleven.GUI
             btnNuevaProv.Enabled = true;
             btnEliminarProv.Enabled = true;
             btnCancelarProv.Enabled = false;
+            lstProvincias_SelectedIndexChanged(sender, e);
         }
         private void btnCancelarPais_Click(object sender, EventArgs e)
         {
@@ -375,6 +384,7 @@ namespace Eleven.GUI
             btnNuevoPais.Enabled = true;
             btnEliminarPais.Enabled = true;
             btnCancelarPais.Enabled = false;
+            lstPaises_SelectedIndexChanged(sender, e);
         }
         #endregion
         #endregion
