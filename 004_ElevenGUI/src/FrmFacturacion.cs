@@ -362,6 +362,12 @@ namespace ElevenGUI
                             limpiar();
                             cargarFacturaElegida();
                         }
+                        else
+                        {
+                            GLOMensajeError msjError = new GLOMensajeError("Error grave al conectar con la base de datos.",
+                                "Este error puede deberse a que se haya perdido la conexión con la base de datos o ocurriera un error en el sistema.", "SqlException");
+                            msjError.ShowDialog();
+                        }
                     }
                     else
                     {
@@ -720,7 +726,7 @@ namespace ElevenGUI
             rbContado.Enabled = false;
             rbCredito.Enabled = false;
             dtpFecha.Enabled = false;
-            btnBuscarCliente.Enabled = true;
+            btnBuscarCliente.Enabled = false;
             txtCedula.ReadOnly = true;
             txtCliente.ReadOnly = true;
             txtDireccion.ReadOnly = true;

@@ -149,9 +149,11 @@ namespace ElevenGUI
             else
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de inventario abierta");
-                // ShowDialog blocks until the notice is dismissed. Focus then runs and brings the
-                // existing window forward.
+                // ShowDialog blocks until the notice is dismissed; a closed modal form is not
+                // disposed by itself, so it is disposed here. Focus then brings the existing
+                // window forward.
                 mssj.ShowDialog();
+                mssj.Dispose();
                 inv.Focus();
             }
         }
@@ -169,6 +171,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de precios de venta abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 precios.Focus();
             }
         }
@@ -186,6 +189,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de productos abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 productos.Focus();
             }
         }
@@ -203,6 +207,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de categorías abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 categorias.Focus();
             }
         }
@@ -220,6 +225,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de proveedores abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 proveedores.Focus();
             }
         }
@@ -237,6 +243,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de clientes abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 cliente.Focus();
             }
         }
@@ -254,6 +261,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de regiones abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 regiones.Focus();
             }
         }
@@ -271,6 +279,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de cuentas por cobrar abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 facturacion.Focus();
             }
         }
@@ -288,6 +297,7 @@ namespace ElevenGUI
             {
                 GLOMensajeAceptar mssj = new GLOMensajeAceptar("Ya hay una ventana de cuentas por pagar abierta");
                 mssj.ShowDialog();
+                mssj.Dispose();
                 ordenCompra.Focus();
             }
         }
