@@ -288,8 +288,12 @@ namespace Tests
             Assert.IsTrue(anular.modificar());
             Assert.AreEqual(20, Existencia(idProducto));
             Assert.AreEqual(1, int.Parse(POSFactura.consultar(DateTime.Today).Select("IdFactura = " + idFactura)[0]["Anulada"].ToString()));
+            anular.modificar();
+            Assert.AreEqual(20, Existencia(idProducto), "anular dos veces no devuelve dos veces");
             Assert.IsTrue(Modificar.desAnularFactura(idFactura));
             Assert.AreEqual(15, Existencia(idProducto));
+            Modificar.desAnularFactura(idFactura);
+            Assert.AreEqual(15, Existencia(idProducto), "una factura sin anular no se descuenta otra vez");
             Assert.AreEqual(0, int.Parse(POSFactura.consultar(DateTime.Today).Select("IdFactura = " + idFactura)[0]["Anulada"].ToString()));
         }
 

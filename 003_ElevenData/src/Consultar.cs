@@ -32,8 +32,8 @@ namespace ElevenData
 
         /// <summary>
         /// Each query method in this class opens its own connection, fills a new DataTable and
-        /// closes the connection, so the table it returns stays usable after the connection is
-        /// gone. This one returns all countries sorted by name.
+        /// closes the connection, even when the query fails, so the table it returns stays usable
+        /// after the connection is gone. This one returns all countries sorted by name.
         /// </summary>
         public static DataTable ConsultarPaises()
         {
@@ -61,10 +61,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -101,10 +101,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -137,10 +137,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -173,10 +173,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -207,10 +207,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -246,10 +246,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -280,10 +280,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -316,10 +316,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -352,10 +352,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -388,10 +388,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -427,10 +427,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -451,11 +451,11 @@ namespace ElevenData
             SqlCommand myCommand;
             myCommand = new SqlCommand("SELECT * FROM [11VSTORDENCOMPRA] WHERE Fecha BETWEEN @Fecha1 AND @Fecha2 ORDER BY Fecha DESC");
             SqlParameter paramFecha1 = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
-            // The lower bound is the start of that day and the upper bound is 23:59:59 of the same
-            // day, so any time of day passed in gives the same range.
+            // The lower bound is the start of that day and the upper bound is 23:59:59.997, the
+            // last datetime value of the same day, so any time of day passed in gives the same range.
             paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
             paramFecha1 = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59);
+            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;
@@ -471,10 +471,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -507,10 +507,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -547,10 +547,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -583,10 +583,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -623,10 +623,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -729,10 +729,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -786,10 +786,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -842,10 +842,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -868,7 +868,7 @@ namespace ElevenData
             SqlParameter paramFecha1 = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
             paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
             paramFecha1 = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59);
+            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;
@@ -884,10 +884,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -924,10 +924,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -968,10 +968,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1010,10 +1010,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1044,10 +1044,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1086,10 +1086,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1111,7 +1111,7 @@ namespace ElevenData
             SqlParameter paramFecha1 = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
             paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
             paramFecha1 = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59);
+            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;
@@ -1127,10 +1127,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1195,10 +1195,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1231,10 +1231,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1271,10 +1271,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1313,10 +1313,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1353,10 +1353,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1415,10 +1415,10 @@ namespace ElevenData
                     myConnection.Open();
 
                     //se llena el dataset con la informacion de la consulta
-                    myDataAdapter.Fill(myDataTable);
+                    try { myDataAdapter.Fill(myDataTable); }
 
                     //se cierra la conexion con la base de datos
-                    myConnection.Close();
+                    finally { myConnection.Close(); }
 
                     return myDataTable;
                 }
@@ -1460,10 +1460,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }
@@ -1497,10 +1497,10 @@ namespace ElevenData
             myConnection.Open();
 
             //se llena el dataset con la informacion de la consulta
-            myDataAdapter.Fill(myDataTable);
+            try { myDataAdapter.Fill(myDataTable); }
 
             //se cierra la conexion con la base de datos
-            myConnection.Close();
+            finally { myConnection.Close(); }
 
             return myDataTable;
         }

@@ -25,8 +25,8 @@ namespace ElevenData
                 paramID.Value = IdPais;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             else
@@ -47,8 +47,8 @@ namespace ElevenData
                 paramID.Value = IdProvincia;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             else
@@ -69,8 +69,8 @@ namespace ElevenData
                 paramID.Value = IdCanton;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             else
@@ -91,8 +91,8 @@ namespace ElevenData
                 paramID.Value = IdDistrito;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             else
@@ -113,8 +113,8 @@ namespace ElevenData
             paramID.Value = IdProveedor;
             cmd.Connection = conn;
             conn.Open();
-            cmd.ExecuteNonQuery();
-            conn.Close();
+            try { cmd.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
 
         }
@@ -131,8 +131,8 @@ namespace ElevenData
                 paramID.Value = IdCategoria;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             else
@@ -153,8 +153,8 @@ namespace ElevenData
                 paramID.Value = IdSubcategoria;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             else
@@ -297,8 +297,8 @@ namespace ElevenData
                 paramID.Value = IdPrecioVenta;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             catch (Exception e)
@@ -316,8 +316,9 @@ namespace ElevenData
             paramID.Value = IdPerdida;
             cmd.Connection = conn;
             conn.Open();
-            // This transaction is opened with the read uncommitted isolation level.
-            SqlTransaction trans = conn.BeginTransaction(IsolationLevel.ReadUncommitted);
+            // Repeatable read keeps the stock read below locked until commit, so it is never an
+            // uncommitted value and no concurrent change to it is overwritten.
+            SqlTransaction trans = conn.BeginTransaction(IsolationLevel.RepeatableRead);
 
             try
             {
@@ -356,8 +357,8 @@ namespace ElevenData
                 paramID.Value = IdCliente;
                 cmd.Connection = conn;
                 conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try { cmd.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             else

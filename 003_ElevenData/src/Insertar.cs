@@ -19,8 +19,8 @@ namespace ElevenData
                 SqlCommand comm = new SqlCommand("INSERT INTO [11EMPRESA] VALUES(1, '000000000', 'Mi Empresa', 'Mi Empresa S.A.', '', '', '', '', 'sac@miempresa.com', 'http://www.miempresa.com')");
                 comm.Connection = conn;
                 conn.Open();
-                comm.ExecuteNonQuery();
-                conn.Close();
+                try { comm.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             catch (Exception ex)
@@ -31,9 +31,8 @@ namespace ElevenData
         }
 
         /// <summary>
-        /// Like most inserts in this class, there is no try/catch: SQL errors propagate to the
-        /// caller and the method only ever returns true. The connection is not closed when
-        /// ExecuteNonQuery throws.
+        /// Like most inserts in this class, there is no catch: SQL errors propagate to the caller
+        /// and the method only ever returns true. The connection is closed either way.
         /// </summary>
         public static bool insertarPais(string Nombre)
         {
@@ -44,8 +43,8 @@ namespace ElevenData
             param.Value = Nombre;
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -60,8 +59,8 @@ namespace ElevenData
             param.Value = Nombre;
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -76,8 +75,8 @@ namespace ElevenData
             param.Value = Nombre;
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -92,8 +91,8 @@ namespace ElevenData
             param.Value = Nombre;
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -134,8 +133,8 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -152,8 +151,8 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -173,8 +172,8 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -203,8 +202,8 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -254,7 +253,9 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            SqlTransaction tran = conn.BeginTransaction(IsolationLevel.ReadUncommitted);
+            // Repeatable read keeps each stock read locked until commit, so it is never an
+            // uncommitted value and no concurrent change to it is overwritten.
+            SqlTransaction tran = conn.BeginTransaction(IsolationLevel.RepeatableRead);
             try
             {
                 comm.Transaction = tran;
@@ -349,8 +350,8 @@ namespace ElevenData
 
                 comm.Connection = conn;
                 conn.Open();
-                comm.ExecuteNonQuery();
-                conn.Close();
+                try { comm.ExecuteNonQuery(); }
+                finally { conn.Close(); }
                 return true;
             }
             catch (Exception exep)
@@ -362,8 +363,8 @@ namespace ElevenData
 
         /// <summary>
         /// Records a loss and lowers stock by Cantidad in one transaction, so the loss row and the
-        /// stock change are saved together or not at all. Unlike the other transactional inserts, a
-        /// failure leaves Cache.ErrorActual unchanged.
+        /// stock change are saved together or not at all. Like the other transactional inserts, a
+        /// failure leaves its message in Cache.ErrorActual.
         /// </summary>
         public static bool insertarPerdida(int IdProducto, int Cantidad, DateTime Fecha, string Motivo)
         {
@@ -384,7 +385,9 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            SqlTransaction tran = conn.BeginTransaction(IsolationLevel.ReadUncommitted);
+            // Repeatable read keeps each stock read locked until commit, so it is never an
+            // uncommitted value and no concurrent change to it is overwritten.
+            SqlTransaction tran = conn.BeginTransaction(IsolationLevel.RepeatableRead);
             try
             {
                 comm.Transaction = tran;
@@ -400,8 +403,9 @@ namespace ElevenData
                 conn.Close();
                 return true;
             }
-            catch (Exception)
+            catch (Exception exep)
             {
+                Cache.ErrorActual = exep.Message;
                 tran.Rollback();
                 conn.Close();
                 return false;
@@ -445,8 +449,8 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try { comm.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             return true;
         }
 
@@ -511,7 +515,9 @@ namespace ElevenData
 
             comm.Connection = conn;
             conn.Open();
-            SqlTransaction tran = conn.BeginTransaction(IsolationLevel.ReadUncommitted);
+            // Repeatable read keeps each stock read locked until commit, so it is never an
+            // uncommitted value and no concurrent change to it is overwritten.
+            SqlTransaction tran = conn.BeginTransaction(IsolationLevel.RepeatableRead);
             try
             {
                 comm.Transaction = tran;

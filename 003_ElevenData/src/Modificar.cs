@@ -25,8 +25,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -45,8 +45,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -65,8 +65,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -85,8 +85,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -115,7 +115,8 @@ namespace ElevenData
 				DataRow row_factura = dt_factura.Rows[0];
 				int entregado = int.Parse(row_factura["Entregado"].ToString());
 
-				if(entregado == 1)
+				// Only a voided invoice had its stock put back, so only then is it taken out again.
+				if(entregado == 1 && int.Parse(row_factura["Anulada"].ToString()) == 1)
 				{
 					DataTable dt_dt = Consultar.ConsultarDTFactura(IdFactura);
 
@@ -199,8 +200,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -220,8 +221,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -243,8 +244,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -284,8 +285,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -357,8 +358,8 @@ namespace ElevenData
 
 			cmd.Connection = conn;
 			conn.Open();
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 
 			return true;
 		}
@@ -388,8 +389,9 @@ namespace ElevenData
 				DataRow row_factura = dt_factura.Rows[0];
 				int entregado = int.Parse(row_factura["Entregado"].ToString());
 
-				// Only a delivered invoice has taken stock out, so only then is stock put back.
-				if(entregado == 1)
+				// Only a delivered invoice has taken stock out, so only then is stock put back; an
+				// invoice already voided has had it put back before.
+				if(entregado == 1 && int.Parse(row_factura["Anulada"].ToString()) == 0)
 				{
 					DataTable dt_dt = Consultar.ConsultarDTFactura(IdFactura);
 
