@@ -4,7 +4,7 @@ SHELL := /bin/bash
 export LANG := es_CR.UTF-8
 
 SUSTITUTO := mono stubs/bin/Debug/SqlServerStub.exe
-SCRIPT := 003_ElevenData/Eleven.sql
+SCRIPT := ElevenData/Eleven.sql
 PRUEBAS := Tests/bin/Debug
 # espera hasta que el puerto $(1) de este equipo acepte conexiones
 esperar = for i in $$(seq 60); do (exec 3<>/dev/tcp/127.0.0.1/$(1)) 2>/dev/null && break; sleep 0.5; done; (exec 3<>/dev/tcp/127.0.0.1/$(1)) 2>/dev/null
@@ -23,4 +23,4 @@ test: build
 # Arranca el sustituto de SQL Server (si no está corriendo ya) y luego el programa.
 run: build
 	@(exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null || { $(SUSTITUTO) 1433 eleven.db $(SCRIPT) > sustituto.log 2>&1 & $(call esperar,1433); }
-	mono 004_ElevenGUI/bin/Debug/ElevenGUI.exe
+	mono ElevenGUI/bin/Debug/ElevenGUI.exe

@@ -1,7 +1,7 @@
 -- Eleven: base de datos (SQL Server 2005 o posterior).
 -- Se ejecuta sobre la base de datos de la conexión; no crea ni cambia de base de datos.
 --
--- Reglas que salen del código (003_ElevenData/src):
+-- Reglas que salen del código (ElevenData):
 --  * Los INSERT de Insertar.cs no dan lista de columnas: el orden de las columnas de cada tabla
 --    es el de su VALUES(...). La llave identity va primero y el INSERT la salta.
 --    11EMPRESA es la excepción: su INSERT da la llave (1), así que no es identity.
@@ -252,7 +252,7 @@ GO
 -- compró), una fila por producto.
 -- Posiciones usadas por el buscador (GLOBuscador -> Cache.producto): [0] IdProducto, [2] Nombre.
 -- Lectores: Consultar.ConsultarProductosXProveedores / ConsultarProductosXSubcategoria (también
--- chequeo antes de borrar una subcategoría) / ConsultarProductosLike; FrmOrdenCompra (001) por nombre.
+-- chequeo antes de borrar una subcategoría) / ConsultarProductosLike; Eleven.GUI.FrmOrdenCompra por nombre.
 CREATE VIEW [11VSTPRODUCTO] AS
 SELECT P.IdProducto, P.IdSubcategoria, P.Nombre, P.Descripcion, P.Cantidad, P.IdCodigoBarras,
        P.Gravado, S.Nombre AS Subcategoria, C.Nombre AS Categoria, U.IdProveedor
@@ -262,8 +262,8 @@ LEFT JOIN [11PRODCAT] C ON C.IdCategoria = S.IdCategoria
 LEFT JOIN [11VSTINVENPRECIOCOSTO] U ON U.IdProducto = P.IdProducto
 GO
 
--- Órdenes de compra con los datos del proveedor. Se lee POR POSICIÓN (FrmOrdenCompra,
--- FrmOrdenCompraBK, Eliminar.eliminarOrdenCompra): [0] IdOrdenCompra, [2] Cliente,
+-- Órdenes de compra con los datos del proveedor. Se lee POR POSICIÓN (las dos
+-- FrmOrdenCompra, Eliminar.eliminarOrdenCompra): [0] IdOrdenCompra, [2] Cliente,
 -- [3] Direccion, [4] Fecha, [5] TipoCompra, [6] IVI, [7] Entregado, [9] nombre del proveedor,
 -- [15] Descuento, [16] Impuesto. Por nombre: IdOrdenCompra, IdProveedor, Fecha.
 CREATE VIEW [11VSTORDENCOMPRA] AS
@@ -276,7 +276,7 @@ JOIN [11PROVEEDORES] P ON P.IdProveedor = O.IdProveedor
 GO
 
 -- Líneas de una orden de compra con el nombre del producto. Se lee POR POSICIÓN
--- (FrmOrdenCompra, FrmOrdenCompraBK, Eliminar.eliminarOrdenCompra): [1] IdProducto,
+-- (las dos FrmOrdenCompra, Eliminar.eliminarOrdenCompra): [1] IdProducto,
 -- [2] Cantidad, [3] PrecioUnitario, [4] nombre. Por nombre: IdOrdenCompra, IdProducto
 -- (chequeo antes de borrar un producto).
 CREATE VIEW [11VSTDTORDENCOMPRA] AS
@@ -308,7 +308,7 @@ GO
 -- Inventario: todos los productos con su existencia, su costo (última compra) y su precio de
 -- venta vigente (el último registrado). Una fila por producto; no tiene columna ORDENAR.
 -- Lectores: Consultar.ConsultarInventario (ordena por una columna elegida y pagina),
--- Consultar.ConsultarPrecioVentaMAX (FrmFacturacion, FrmOrdenCompraBK leen PrecioVenta de la primera fila).
+-- Consultar.ConsultarPrecioVentaMAX (FrmFacturacion, ElevenGUI.FrmOrdenCompra leen PrecioVenta de la primera fila).
 CREATE VIEW [11VSTPREINVENTARIO] AS
 SELECT P.IdProducto, P.IdCodigoBarras, P.Nombre, C.Nombre AS Categoria, S.Nombre AS Subcategoria,
        P.Cantidad, U.PrecioCosto, V.PrecioVenta
