@@ -218,12 +218,9 @@ namespace ElevenCore
         }
 
 
-        /// <summary>
-        /// The parameter is named IdProducto but carries a barcode string.
-        /// </summary>
-        public static DataTable consultarXCodigoBarras(string IdProducto)
+        public static DataTable consultarXCodigoBarras(string IdCodigoBarras)
         {
-            return Consultar.ConsultarProductoXCodBarras(IdProducto);
+            return Consultar.ConsultarProductoXCodBarras(IdCodigoBarras);
         }
     }
 }

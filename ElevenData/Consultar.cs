@@ -450,12 +450,12 @@ namespace ElevenData
             //se define un comando sql
             SqlCommand myCommand;
             myCommand = new SqlCommand("SELECT * FROM [11VSTORDENCOMPRA] WHERE Fecha BETWEEN @Fecha1 AND @Fecha2 ORDER BY Fecha DESC");
-            SqlParameter paramFecha1 = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
+            SqlParameter param = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
             // The lower bound is the start of that day and the upper bound is 23:59:59.997, the
             // last datetime value of the same day, so any time of day passed in gives the same range.
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
-            paramFecha1 = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
+            param.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
+            param = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
+            param.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;
@@ -765,12 +765,12 @@ namespace ElevenData
             // identifier. A name the view does not have makes the query fail on the server. The
             // extra ORDENAR column holds each row's position and is returned with the data.
             myCommand = new SqlCommand("WITH RESPUESTA AS (SELECT *, ROW_NUMBER () OVER (ORDER BY " + QuoteIdentifier(Ordenar) + Asc + ") as ORDENAR FROM [11VSTPREINVENTARIO]) SELECT * FROM RESPUESTA WHERE ORDENAR BETWEEN @Inicio AND @Final");
-            SqlParameter paramInicio = myCommand.Parameters.Add("@Inicio", SqlDbType.Int);
-            paramInicio.Value = Inicio;
-            paramInicio = myCommand.Parameters.Add("@Final", SqlDbType.Int);
-            paramInicio.Value = Final;
-            paramInicio = myCommand.Parameters.Add("@Ordenar", SqlDbType.VarChar, 20);
-            paramInicio.Value = Ordenar;
+            SqlParameter param = myCommand.Parameters.Add("@Inicio", SqlDbType.Int);
+            param.Value = Inicio;
+            param = myCommand.Parameters.Add("@Final", SqlDbType.Int);
+            param.Value = Final;
+            param = myCommand.Parameters.Add("@Ordenar", SqlDbType.VarChar, 20);
+            param.Value = Ordenar;
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;
@@ -817,16 +817,16 @@ namespace ElevenData
             // The function result is wrapped in a derived table so that ROW_NUMBER can number its
             // rows before the page is cut.
             myCommand = new SqlCommand("WITH RESPUESTA AS (SELECT *, ROW_NUMBER () OVER (ORDER BY " + QuoteIdentifier(Ordenar) + Asc + ") as ORDENAR FROM (SELECT * FROM [11FUNPREINVENTARIOMES] (@Mes, @Anno)) AS FUNCI) SELECT * FROM RESPUESTA WHERE ORDENAR BETWEEN @Inicio AND @Final");
-            SqlParameter paramInicio = myCommand.Parameters.Add("@Inicio", SqlDbType.Int);
-            paramInicio.Value = Inicio;
-            paramInicio = myCommand.Parameters.Add("@Final", SqlDbType.Int);
-            paramInicio.Value = Final;
-            paramInicio = myCommand.Parameters.Add("@Mes", SqlDbType.Int);
-            paramInicio.Value = Mes;
-            paramInicio = myCommand.Parameters.Add("@Anno", SqlDbType.Int);
-            paramInicio.Value = Anno;
-            paramInicio = myCommand.Parameters.Add("@Ordenar", SqlDbType.VarChar, 20);
-            paramInicio.Value = Ordenar;
+            SqlParameter param = myCommand.Parameters.Add("@Inicio", SqlDbType.Int);
+            param.Value = Inicio;
+            param = myCommand.Parameters.Add("@Final", SqlDbType.Int);
+            param.Value = Final;
+            param = myCommand.Parameters.Add("@Mes", SqlDbType.Int);
+            param.Value = Mes;
+            param = myCommand.Parameters.Add("@Anno", SqlDbType.Int);
+            param.Value = Anno;
+            param = myCommand.Parameters.Add("@Ordenar", SqlDbType.VarChar, 20);
+            param.Value = Ordenar;
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;
@@ -865,10 +865,10 @@ namespace ElevenData
             //se define un comando sql
             SqlCommand myCommand;
             myCommand = new SqlCommand("SELECT * FROM [11VSTPERDIDAS] WHERE Fecha BETWEEN @Fecha1 AND @Fecha2 ORDER BY Fecha DESC");
-            SqlParameter paramFecha1 = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
-            paramFecha1 = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
+            SqlParameter param = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
+            param.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
+            param = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
+            param.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;
@@ -1108,10 +1108,10 @@ namespace ElevenData
             //se define un comando sql
             SqlCommand myCommand;
             myCommand = new SqlCommand("SELECT * FROM [11FACTURA] WHERE Fecha BETWEEN @Fecha1 AND @Fecha2 ORDER BY Fecha DESC");
-            SqlParameter paramFecha1 = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
-            paramFecha1 = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
-            paramFecha1.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
+            SqlParameter param = myCommand.Parameters.Add("@Fecha1", SqlDbType.DateTime);
+            param.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 0, 0, 0);
+            param = myCommand.Parameters.Add("@Fecha2", SqlDbType.DateTime);
+            param.Value = new DateTime(Fecha.Year, Fecha.Month, Fecha.Day, 23, 59, 59, 997);
 
             //se define un objeto que lea la informacion de la consulta y agrege la informacion al objeto dataset
             SqlDataAdapter myDataAdapter;

@@ -226,8 +226,8 @@ namespace ElevenData
                 DataRow rowOrdenC = tablaOrdenC.Rows[0];
                 // Column 7 of the order row marks whether the order was finally received; stock is
                 // reduced only when it equals 1, since only received orders added stock.
-                int compreFinal = int.Parse(rowOrdenC[7].ToString());
-                if (compreFinal == 1)
+                int entregado = int.Parse(rowOrdenC[7].ToString());
+                if (entregado == 1)
                 {
                     tablaOrdenC = Consultar.ConsultarDTOrdenCompra(IdOrdenCompra);
                     foreach (DataRow rowDTOC in tablaOrdenC.Rows)

@@ -118,9 +118,9 @@ namespace ElevenData
 				// Only a voided invoice had its stock put back, so only then is it taken out again.
 				if(entregado == 1 && int.Parse(row_factura["Anulada"].ToString()) == 1)
 				{
-					DataTable dt_dt = Consultar.ConsultarDTFactura(IdFactura);
+					DataTable dt_detalles = Consultar.ConsultarDTFactura(IdFactura);
 
-					foreach(DataRow dtrow in dt_dt.Rows)
+					foreach(DataRow dtrow in dt_detalles.Rows)
 					{
 						// Reading stock through the same connection and transaction keeps repeated
 						// products cumulative within this call.
@@ -393,9 +393,9 @@ namespace ElevenData
 				// invoice already voided has had it put back before.
 				if(entregado == 1 && int.Parse(row_factura["Anulada"].ToString()) == 0)
 				{
-					DataTable dt_dt = Consultar.ConsultarDTFactura(IdFactura);
+					DataTable dt_detalles = Consultar.ConsultarDTFactura(IdFactura);
 
-					foreach(DataRow dtrow in dt_dt.Rows)
+					foreach(DataRow dtrow in dt_detalles.Rows)
 					{
 						// Stock is read inside the transaction. If the same product appears in two
 						// detail rows, the second row sees the first row's update, so both
