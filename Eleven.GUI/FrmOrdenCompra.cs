@@ -49,7 +49,7 @@ namespace Eleven.GUI
                 // Grid column order is Cantidad, IdProducto, Nombre, PrecioUnitario, Valor;
                 // btnGuardar_Click and calcularSubTotal read cells 0 to 4 by position.
                 // SelectedIndex indexes dtProductos because cbProducto is bound to that table.
-                dgvDTOrdenCompra.Rows.Add(dTOrdenCompra.Cantidad.ToString(), dtProductos.Rows[int.Parse(cbProducto.SelectedIndex.ToString())]["IdProducto"].ToString(), dtProductos.Rows[int.Parse(cbProducto.SelectedIndex.ToString())]["Nombre"].ToString(), string.Format("{0:0.00}", dTOrdenCompra.PrecioUnitario), string.Format("{0:0.00}", valor));
+                dgvDTOrdenCompra.Rows.Add(dTOrdenCompra.Cantidad.ToString(), dtProductos.Rows[cbProducto.SelectedIndex]["IdProducto"].ToString(), dtProductos.Rows[cbProducto.SelectedIndex]["Nombre"].ToString(), string.Format("{0:0.00}", dTOrdenCompra.PrecioUnitario), string.Format("{0:0.00}", valor));
 
                 // The order matters: each step parses the box the previous one wrote (subtotal,
                 // then discount amount, then tax on both), and the total reads all three.
@@ -83,7 +83,7 @@ namespace Eleven.GUI
 
         private void cbProveedor_SelectedIndexChanged(object sender, EventArgs e)
         {
-            txtProveedor.Text = dtProveedores.Rows[int.Parse(cbProveedor.SelectedIndex.ToString())]["Nombre"].ToString();
+            txtProveedor.Text = dtProveedores.Rows[cbProveedor.SelectedIndex]["Nombre"].ToString();
 
             //Esto lo hago porque si estoy cambiando proveedor, es probable que inconcientemente ya metí productos
             //y eso podría producir órdenes de compra "amarradas" a más de un proveedor y eso es incorrecto.
@@ -171,8 +171,8 @@ namespace Eleven.GUI
             }
 
             dgvDTOrdenCompra.Rows.Clear();
-            DataTable dtp = SCMDTOrdenCompra.consultar(int.Parse(seleccionada[0].ToString()));
-            foreach (DataRow row in dtp.Rows)
+            DataTable dtDTOrdenCompra = SCMDTOrdenCompra.consultar(int.Parse(seleccionada[0].ToString()));
+            foreach (DataRow row in dtDTOrdenCompra.Rows)
             {
                 // Detail columns are reordered into grid order: quantity 2, product id 1, name 4,
                 // unit price 3; the value is quantity times price.
@@ -510,10 +510,9 @@ namespace Eleven.GUI
             {
                 double subTotal = double.Parse(this.txtSubTotal.Text);
                 double descuentoCalcu = double.Parse(this.txtDescuentoCalcu.Text);
-                double impuestoVenta = Configuracion.impuestoVenta;
                 // Tax applies after the discount. With a subtotal of 1000, a discount of 100 and a
                 // rate of 10: (1000 - 100) * 10 / 100 = 90,00, so the total is 990,00.
-                this.txtIVI.Text = string.Format("{0:0.00}", ((subTotal - descuentoCalcu) * impuestoVenta / 100));
+                this.txtIVI.Text = string.Format("{0:0.00}", ((subTotal - descuentoCalcu) * Configuracion.impuestoVenta / 100));
             }
         }
         /// <summary>
@@ -526,8 +525,7 @@ namespace Eleven.GUI
             {
                 double subTotal = double.Parse(this.txtSubTotal.Text);
                 double descuentoCalcu = double.Parse(this.txtDescuentoCalcu.Text);
-                int impuestoVenta = ImpuestoFactura;
-                this.txtIVI.Text = string.Format("{0:0.00}", ((subTotal - descuentoCalcu) * impuestoVenta / 100));
+                this.txtIVI.Text = string.Format("{0:0.00}", ((subTotal - descuentoCalcu) * ImpuestoFactura / 100));
             }
         }
 

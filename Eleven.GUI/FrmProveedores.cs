@@ -97,7 +97,7 @@ namespace Eleven.GUI
         protected override void Dispose(bool disposing)
         {
             // components is disposed only when disposing is true and it is not null.
-            if (!(!disposing ? true : this.components == null))
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -106,7 +106,7 @@ namespace Eleven.GUI
 
         private void InitializeComponent()
         {
-            global::System.ComponentModel.ComponentResourceManager componentResourceManager = new global::System.ComponentModel.ComponentResourceManager(typeof(Eleven.GUI.FrmProveedores));
+            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(Eleven.GUI.FrmProveedores));
             this.lblDatosProveedor = new global::System.Windows.Forms.Label();
             this.lblProveedores = new global::System.Windows.Forms.Label();
             this.lstProveedores = new global::System.Windows.Forms.ListBox();
@@ -462,7 +462,7 @@ namespace Eleven.GUI
             base.Controls.Add(this.lblProveedores);
             base.Controls.Add(this.lstProveedores);
             base.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
-            base.Icon = (global::System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+            base.Icon = (global::System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.Name = "FrmProveedores";
             base.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -666,22 +666,22 @@ namespace Eleven.GUI
                     // With nothing selected, SelectedItem is null, so the cast gives null and
                     // indexing it throws NullReferenceException. The catch below turns that into
                     // the "choose a supplier or district" message.
-                    DataRowView dataRowView = (DataRowView)this.lstProveedores.SelectedItem;
-                    DataRowView dataRowView2 = (DataRowView)this.cbProvDistrito.SelectedItem;
-                    int num;
+                    DataRowView drvProveedor = (DataRowView)this.lstProveedores.SelectedItem;
+                    DataRowView drvDistrito = (DataRowView)this.cbProvDistrito.SelectedItem;
+                    int idDistrito;
                     // Unless "Editar" is checked, the supplier keeps the district stored on its
                     // own row. The location combos are never synced to the selected supplier, so
                     // reading them here would move it to whatever district happens to be shown.
                     if (!this.cbxEditarRegion.Checked)
                     {
-                        num = int.Parse(dataRowView["IdDistrito"].ToString());
+                        idDistrito = int.Parse(drvProveedor["IdDistrito"].ToString());
                     }
                     else
                     {
-                        num = int.Parse(dataRowView2["IdDistrito"].ToString());
+                        idDistrito = int.Parse(drvDistrito["IdDistrito"].ToString());
                     }
-                    SCMProveedor sCMProveedor = new SCMProveedor(int.Parse(dataRowView["IdProveedor"].ToString()), this.txtCedJur.Text, this.txtNombre.Text, this.txtNombreJur.Text, this.txtDireccion.Text, num, this.txtTel1.Text, this.txtTel2.Text, this.txtFax.Text, this.txtCorreo.Text, this.txtSitioWeb.Text);
-                    sCMProveedor.modificar();
+                    SCMProveedor objProveedorActualiza = new SCMProveedor(int.Parse(drvProveedor["IdProveedor"].ToString()), this.txtCedJur.Text, this.txtNombre.Text, this.txtNombreJur.Text, this.txtDireccion.Text, idDistrito, this.txtTel1.Text, this.txtTel2.Text, this.txtFax.Text, this.txtCorreo.Text, this.txtSitioWeb.Text);
+                    objProveedorActualiza.modificar();
                     MessageBox.Show("Proveedor actualizado con éxito");
                     this.cargarListaProveedores();
                 }
@@ -702,9 +702,9 @@ namespace Eleven.GUI
             {
                 try
                 {
-                    DataRowView dataRowView3 = (DataRowView)this.cbProvDistrito.SelectedItem;
-                    SCMProveedor sCMProveedor2 = new SCMProveedor(0, this.txtCedJur.Text, this.txtNombre.Text, this.txtNombreJur.Text, this.txtDireccion.Text, int.Parse(dataRowView3["IdDistrito"].ToString()), this.txtTel1.Text, this.txtTel2.Text, this.txtFax.Text, this.txtCorreo.Text, this.txtSitioWeb.Text);
-                    sCMProveedor2.insertar();
+                    DataRowView drvDistrito = (DataRowView)this.cbProvDistrito.SelectedItem;
+                    SCMProveedor objProveedorInserta = new SCMProveedor(0, this.txtCedJur.Text, this.txtNombre.Text, this.txtNombreJur.Text, this.txtDireccion.Text, int.Parse(drvDistrito["IdDistrito"].ToString()), this.txtTel1.Text, this.txtTel2.Text, this.txtFax.Text, this.txtCorreo.Text, this.txtSitioWeb.Text);
+                    objProveedorInserta.insertar();
                     MessageBox.Show("Proveedor insertado con éxito");
                     // Cancel runs first to re-enable the list and buttons, so the next Guardar
                     // updates instead of inserting again. Cancel is enabled at this point because
@@ -731,12 +731,12 @@ namespace Eleven.GUI
         {
             try
             {
-                DataRowView dataRowView = (DataRowView)this.lstProveedores.SelectedItem;
+                DataRowView drvProveedor = (DataRowView)this.lstProveedores.SelectedItem;
                 // Only the selected supplier's ID comes from the form. The other arguments are
                 // fixed filler.
-                SCMProveedor sCMProveedor = new SCMProveedor(int.Parse(dataRowView["IdProveedor"].ToString()), "", "N", "", "", 0, "", "", "", "", "");
+                SCMProveedor objProveedorElimina = new SCMProveedor(int.Parse(drvProveedor["IdProveedor"].ToString()), "", "N", "", "", 0, "", "", "", "", "");
                 // A false result is reported to the user as the supplier having purchase orders.
-                if (sCMProveedor.eliminar())
+                if (objProveedorElimina.eliminar())
                 {
                     MessageBox.Show("Se ha eliminado el proveedor");
                 }
@@ -762,17 +762,17 @@ namespace Eleven.GUI
         /// </summary>
         private void lstProveedores_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataRowView dataRowView = (DataRowView)this.lstProveedores.SelectedItem;
-            this.txtCedJur.Text = dataRowView["CedJuridica"].ToString();
-            this.txtNombre.Text = dataRowView["Nombre"].ToString();
-            this.txtNombreJur.Text = dataRowView["NombreJuridico"].ToString();
-            this.txtDireccion.Text = dataRowView["Direccion"].ToString();
-            this.txtTel1.Text = dataRowView["Telefono"].ToString();
-            this.txtTel2.Text = dataRowView["telefono2"].ToString();
-            this.txtFax.Text = dataRowView["Fax"].ToString();
-            this.txtRegion.Text = dataRowView["Region"].ToString();
-            this.txtCorreo.Text = dataRowView["Correo"].ToString();
-            this.txtSitioWeb.Text = dataRowView["SitioWeb"].ToString();
+            DataRowView drvProveedor = (DataRowView)this.lstProveedores.SelectedItem;
+            this.txtCedJur.Text = drvProveedor["CedJuridica"].ToString();
+            this.txtNombre.Text = drvProveedor["Nombre"].ToString();
+            this.txtNombreJur.Text = drvProveedor["NombreJuridico"].ToString();
+            this.txtDireccion.Text = drvProveedor["Direccion"].ToString();
+            this.txtTel1.Text = drvProveedor["Telefono"].ToString();
+            this.txtTel2.Text = drvProveedor["telefono2"].ToString();
+            this.txtFax.Text = drvProveedor["Fax"].ToString();
+            this.txtRegion.Text = drvProveedor["Region"].ToString();
+            this.txtCorreo.Text = drvProveedor["Correo"].ToString();
+            this.txtSitioWeb.Text = drvProveedor["SitioWeb"].ToString();
         }
     }
 }

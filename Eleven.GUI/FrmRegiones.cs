@@ -696,8 +696,7 @@ namespace Eleven.GUI
                 GENCanton cant = new GENCanton(int.Parse(regSel["IdCanton"].ToString()), 0, "N");
                 // A false result means the canton still has districts. The district tab's combo is
                 // rebound below in either case.
-                bool eliminado = cant.eliminar();
-                if (eliminado)
+                if (cant.eliminar())
                 {
                     MessageBox.Show("Se ha eliminado el cantón");
                 }
@@ -726,8 +725,7 @@ namespace Eleven.GUI
                 GENProvincia prov = new GENProvincia(int.Parse(regSel["IdProvincia"].ToString()), 0, "N");
                 // A false result means the province still has cantons. The canton and district
                 // tabs' province combos are rebound below whatever the result.
-                bool eliminado = prov.eliminar();
-                if (eliminado)
+                if (prov.eliminar())
                 {
                     MessageBox.Show("Se ha eliminado la provincia");
                 }
@@ -756,8 +754,7 @@ namespace Eleven.GUI
                 GENPais pais = new GENPais(int.Parse(regSel["IdPais"].ToString()), "N");
                 // A false result means the country still has provinces. All four country bindings
                 // are refreshed below whatever the result.
-                bool eliminado = pais.eliminar();
-                if(eliminado)
+                if (pais.eliminar())
                 {
                     MessageBox.Show("Se ha eliminado el país");
                 }
