@@ -153,8 +153,8 @@ namespace ElevenGUI
                     // With nothing selected, dr is null and this line throws
                     // NullReferenceException. That exception is caught below as a validation
                     // error.
-                    SCMCategoria SCMCategoria = new SCMCategoria(int.Parse(dr["IdCategoria"].ToString()), txtNombreCat.Text, txtDescCat.Text);
-                    SCMCategoria.modificar();
+                    SCMCategoria objCategoria = new SCMCategoria(int.Parse(dr["IdCategoria"].ToString()), txtNombreCat.Text, txtDescCat.Text);
+                    objCategoria.modificar();
                     GLOMensajeAceptar m = new GLOMensajeAceptar("Categoría actualizada con éxito");
                     m.ShowDialog();
                     cargarListaCategorias();
@@ -187,8 +187,8 @@ namespace ElevenGUI
                 try
                 {
                     // A new category has no id yet, so 0 is passed.
-                    SCMCategoria SCMCategoria = new SCMCategoria(0, txtNombreCat.Text, txtDescCat.Text);
-                    SCMCategoria.insertar();
+                    SCMCategoria objCategoria = new SCMCategoria(0, txtNombreCat.Text, txtDescCat.Text);
+                    objCategoria.insertar();
                     GLOMensajeAceptar m = new GLOMensajeAceptar("Categoría insertada con éxito");
                     m.ShowDialog();
                     // This leaves creation mode before reloading: the text boxes are disabled and
@@ -260,11 +260,10 @@ namespace ElevenGUI
             try
             {
                 DataRowView dr = (System.Data.DataRowView)lstCat.SelectedItem;
-                SCMCategoria SCMCategoria = new SCMCategoria(int.Parse(dr["IdCategoria"].ToString()), "N", "N");
+                SCMCategoria objCategoria = new SCMCategoria(int.Parse(dr["IdCategoria"].ToString()), "N", "N");
                 // This returns false when the category still has subcategories; nothing is deleted
                 // then.
-                bool eliminacion = SCMCategoria.eliminar();
-                if (eliminacion)
+                if (objCategoria.eliminar())
                 {
                     txtNombreCat.Enabled = false;
                     txtDescCat.Enabled = false;
@@ -308,10 +307,10 @@ namespace ElevenGUI
                     // The parent category is taken from the combo, not from the stored row, which
                     // is how an edit can move a subcategory.
                     DataRowView dr2 = (System.Data.DataRowView)cbSubcatCat.SelectedItem;
-                    ElevenCore.SCMSubcategoria SCMSubcategoria = new ElevenCore.SCMSubcategoria(int.Parse(dr["IdSubcategoria"].ToString()),
+                    ElevenCore.SCMSubcategoria objSubcategoria = new ElevenCore.SCMSubcategoria(int.Parse(dr["IdSubcategoria"].ToString()),
                         int.Parse(dr2["IdCategoria"].ToString()),
                         txtNombreSubcat.Text, txtDescSubcat.Text);
-                    SCMSubcategoria.modificar();
+                    objSubcategoria.modificar();
                     GLOMensajeAceptar m = new GLOMensajeAceptar("Subcategoría actualizada con éxito");
                     m.ShowDialog();
                     // This reloads the subcategories of the combo's current category and clears
@@ -341,8 +340,8 @@ namespace ElevenGUI
                 {
                     // SelectedValue is null when no category is chosen. The resulting
                     // NullReferenceException is reported as "Debe escoger categoría".
-                    ElevenCore.SCMSubcategoria SCMSubcategoria = new ElevenCore.SCMSubcategoria(0, int.Parse(cbSubcatCat.SelectedValue.ToString()), txtNombreSubcat.Text, txtDescSubcat.Text);
-                    SCMSubcategoria.insertar();
+                    ElevenCore.SCMSubcategoria objSubcategoria = new ElevenCore.SCMSubcategoria(0, int.Parse(cbSubcatCat.SelectedValue.ToString()), txtNombreSubcat.Text, txtDescSubcat.Text);
+                    objSubcategoria.insertar();
                     GLOMensajeAceptar m = new GLOMensajeAceptar("Subcategoría insertada con éxito");
                     m.ShowDialog();
                     // As with categories, this leaves creation mode first, so the list is enabled
@@ -374,10 +373,9 @@ namespace ElevenGUI
             try
             {
                 DataRowView dr = (System.Data.DataRowView)lstSubcat.SelectedItem;
-                SCMSubcategoria SCMSubcategoria = new SCMSubcategoria(int.Parse(dr["IdSubcategoria"].ToString()), 0, "N", "N");
+                SCMSubcategoria objSubcategoria = new SCMSubcategoria(int.Parse(dr["IdSubcategoria"].ToString()), 0, "N", "N");
                 // This returns false when the subcategory still has products associated with it.
-                bool eliminacion = SCMSubcategoria.eliminar();
-                if (eliminacion)
+                if (objSubcategoria.eliminar())
                 {
                     txtNombreSubcat.Enabled = false;
                     txtDescSubcat.Enabled = false;

@@ -32,7 +32,7 @@ namespace ElevenGUI
         #endregion
 
         #region Métodos Externos
-        private void FrmOrdenCompra_Load(object sender, EventArgs e)
+        private void FrmFacturacion_Load(object sender, EventArgs e)
         {
             cargarListaFacturas();
 
@@ -106,7 +106,7 @@ namespace ElevenGUI
             }
         }
 
-        private void lstOrdenesCompra_SelectedIndexChanged(object sender, EventArgs e)
+        private void lstFacturas_SelectedIndexChanged(object sender, EventArgs e)
         {
             cargarFacturaElegida();
         }
@@ -328,7 +328,7 @@ namespace ElevenGUI
             }
         }
 
-        private void btnEliminar_Click(object sender, EventArgs e)
+        private void btnAnular_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("ADVERTENCIA: Posible corrupción en los datos.\n\n" +
                 "Usted está por anular una factura. El sistema permite anular en caso de haberlas facturado erróneamente. Al anular esta factura el inventario aumentara, ya que no se dió la venta " +
@@ -351,10 +351,10 @@ namespace ElevenGUI
                     if (pAnulada == 0)
                     {
                         // Only IdFactura is set on this object; it is all modificar is given.
-                        POSFactura POSFactura = new POSFactura();
-                        POSFactura.IdFactura = int.Parse(dataRow["IdFactura"].ToString());
+                        POSFactura Factura = new POSFactura();
+                        Factura.IdFactura = int.Parse(dataRow["IdFactura"].ToString());
 
-                        if (POSFactura.modificar())
+                        if (Factura.modificar())
                         {
                             GLOMensajeAceptar msjGuardado = new GLOMensajeAceptar("Se ha anulado la factura");
                             msjGuardado.ShowDialog();
@@ -1026,7 +1026,7 @@ namespace ElevenGUI
             this.lstFacturas.Name = "lstFacturas";
             this.lstFacturas.Size = new System.Drawing.Size(227, 244);
             this.lstFacturas.TabIndex = 1;
-            this.lstFacturas.SelectedIndexChanged += new System.EventHandler(this.lstOrdenesCompra_SelectedIndexChanged);
+            this.lstFacturas.SelectedIndexChanged += new System.EventHandler(this.lstFacturas_SelectedIndexChanged);
             // 
             // lblEncabezado
             // 
@@ -1818,7 +1818,7 @@ namespace ElevenGUI
             this.btnAnular.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnAnular.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnAnular.UseVisualStyleBackColor = true;
-            this.btnAnular.Click += new System.EventHandler(this.btnEliminar_Click);
+            this.btnAnular.Click += new System.EventHandler(this.btnAnular_Click);
             // 
             // btnNuevo
             // 
@@ -1855,7 +1855,7 @@ namespace ElevenGUI
             this.Name = "FrmFacturacion";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Facturación";
-            this.Load += new System.EventHandler(this.FrmOrdenCompra_Load);
+            this.Load += new System.EventHandler(this.FrmFacturacion_Load);
             this.pnlFacturaNum.ResumeLayout(false);
             this.pnlFacturaNum.PerformLayout();
             this.pnlEntregado.ResumeLayout(false);

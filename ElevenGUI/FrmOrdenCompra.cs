@@ -105,7 +105,7 @@ namespace ElevenGUI
         {
             // The selected index is used directly as a row index into dtProveedores, which relies
             // on the combo box being bound to that same table in the same order.
-            txtProveedor.Text = dtProveedores.Rows[int.Parse(cbProveedor.SelectedIndex.ToString())]["Nombre"].ToString();
+            txtProveedor.Text = dtProveedores.Rows[cbProveedor.SelectedIndex]["Nombre"].ToString();
             // Changing the supplier discards every product line and resets the totals.
             dgvDTOrdenCompra.Rows.Clear();
             txtDescuento.Text = "0,0";
@@ -148,8 +148,8 @@ namespace ElevenGUI
             txtDireccion.Text = temp[3].ToString();
             dtpFecha.Value = (DateTime)temp[4];
 
-            int Corporativa = int.Parse(temp[5].ToString());
-            if (Corporativa == 0)
+            int tipoCompra = int.Parse(temp[5].ToString());
+            if (tipoCompra == 0)
                 rbContado.Checked = true;
             else
                 rbCredito.Checked = true;
@@ -163,8 +163,8 @@ namespace ElevenGUI
             else
                 cbIVI.Checked = true;
 
-            int GuadarDNI = int.Parse(temp[7].ToString());
-            if (GuadarDNI == 1)
+            int entregado = int.Parse(temp[7].ToString());
+            if (entregado == 1)
                 cbEntregado.Checked = true;
             else
                 cbEntregado.Checked = false;
@@ -244,13 +244,13 @@ namespace ElevenGUI
         {
             try
             {
-                //Asignacion de Condicion Corporativa
-                int Corporativa = 0;
+                //Asignacion del tipo de compra
+                int tipoCompra = 0;
                 // Contado is stored as 0 and Crédito as 1.
                 if (rbContado.Checked)
-                    Corporativa = 0;
+                    tipoCompra = 0;
                 else if (rbCredito.Checked)
-                    Corporativa = 1;
+                    tipoCompra = 1;
 
                 //Asignar si se aplica o no el IVA a la orden
                 int IVI = 0;
@@ -261,11 +261,11 @@ namespace ElevenGUI
                     IVI = 1;
 
                 // Asignar si la orden ya fue recibida.
-                int GuardarEntregada = 0;
+                int entregado = 0;
                 if (cbEntregado.Checked)
-                    GuardarEntregada = 1;
+                    entregado = 1;
                 else
-                    GuardarEntregada = 0;
+                    entregado = 0;
 
                 // The detail rows go to SCMOrdenCompra as a table of IdProducto (Int32), Cantidad
                 // (Int32) and PrecioUnitario (Double).
@@ -308,7 +308,7 @@ namespace ElevenGUI
                 DateTime Fecha = new DateTime(dtpFecha.Value.Year, dtpFecha.Value.Month, dtpFecha.Value.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, DateTime.Now.Millisecond);
 
                 // An id of 0 is passed for the new order.
-                SCMOrdenCompra OrdenCompra = new SCMOrdenCompra(0, int.Parse(cbProveedor.SelectedValue.ToString()), txtCliente.Text, txtDireccion.Text, Fecha, Corporativa, IVI, GuardarEntregada, Descuento, dtDTOrdenCompra);
+                SCMOrdenCompra OrdenCompra = new SCMOrdenCompra(0, int.Parse(cbProveedor.SelectedValue.ToString()), txtCliente.Text, txtDireccion.Text, Fecha, tipoCompra, IVI, entregado, Descuento, dtDTOrdenCompra);
 
                 // On false, the detail shown to the user comes from Cache.ErrorActual.
                 if (OrdenCompra.insertar())
@@ -614,7 +614,7 @@ namespace ElevenGUI
         private void btnBuscarProd_Click(object sender, EventArgs e)
         {
             buscador = new GLOBuscador();
-            buscador.Entidad = 2;
+            buscador.Entidad = (int)TipoEntidad.PRODUCTOS;
             // The handler is attached before ShowDialog so that it runs when the search dialog
             // closes. The chosen product is then read from Cache.producto.
             buscador.FormClosed += new FormClosedEventHandler(buscadorProd_Closed);

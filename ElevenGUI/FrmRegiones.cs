@@ -1578,8 +1578,7 @@ namespace ElevenGUI
 				ElevenCore.GENCanton objCanton = new ElevenCore.GENCanton(int.Parse(fila["IdCanton"].ToString()), 0, "N");
 				// False means the canton still has districts. Both outcomes reload the canton list
 				// and the district tab's canton picker.
-				bool resultado = objCanton.eliminar();
-				if (resultado) {
+				if (objCanton.eliminar()) {
 					//Borrar campo y desabilitar cuadro de texto
 					txtCanNombre.Text = "";
 					txtCanNombre.Enabled = false;
@@ -1610,8 +1609,7 @@ namespace ElevenGUI
 				ElevenCore.GENProvincia objProvincia = new ElevenCore.GENProvincia(int.Parse(fila["IdProvincia"].ToString()), 0, "N");
 				// False means the province still has cantons. Both outcomes reload the province
 				// list and the province pickers of the other two tabs.
-				bool resultado = objProvincia.eliminar();
-				if (resultado) {
+				if (objProvincia.eliminar()) {
 					//Borrar campo y desabilitar cuadro de texto
 					txtProvNombre.Text = "";
 					txtProvNombre.Enabled = false;
@@ -1643,8 +1641,7 @@ namespace ElevenGUI
 				ElevenCore.GENPais objPais = new ElevenCore.GENPais(int.Parse(fila["IdPais"].ToString()), "N");
 				// False means the country still has provinces. Both outcomes reload all four
 				// country bindings, which cascade down.
-				bool resultado = objPais.eliminar();
-				if (resultado) {
+				if (objPais.eliminar()) {
 					//Borrar campo y desabilitar cuadro de texto
 					txtPaisNombre.Text = "";
 					txtPaisNombre.Enabled = false;
